@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using Foundation;
 using ObjCRuntime;
-namespace ApiDefinition {
+namespace Prisatix.MAUI.Binding.iOS.ApiDefinition {
 	/// <summary>
 	/// Every entry point here is bound to objc_msgSend or objc_msgSendSuper under a different
 	/// managed signature, because the native call takes whatever arguments the selector expects and

@@ -1,7 +1,7 @@
 using Foundation;
 using ObjCRuntime;
 
-namespace Enums.Prisatix {
+namespace Prisatix.MAUI.Binding.iOS.Enums.Prisatix {
 	// typedef SWIFT_ENUM_NAMED(NSInteger, DTXActionPlatformType, "DTXActionPlatformType", open) {
 	public enum DTXActionPlatformType : int
 	{

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using CoreFoundation;
 using Foundation;
 using ObjCRuntime;
-using UIKit;
 
 namespace Prisatix.MAUI.Binding.iOS {
 	// @interface DTXAction : NSObject
@@ -415,6 +414,12 @@ namespace Prisatix.MAUI.Binding.iOS {
 				}
 			}
 		}
+	}
+
+	// @protocol DTXUserPrivacyOptions
+	[Protocol (Name = "DTXUserPrivacyOptions", WrapperType = typeof (DTXUserPrivacyOptionsWrapper))]
+	public partial interface IDTXUserPrivacyOptions : INativeObject, IDisposable
+	{
 	}
 
 	/// <summary>
