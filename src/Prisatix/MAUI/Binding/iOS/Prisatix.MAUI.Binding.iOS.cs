@@ -416,6 +416,93 @@ namespace Prisatix.MAUI.Binding.iOS {
 		}
 	}
 
+	// @interface Prisatix : NSObject
+	[Register ("Prisatix", true)]
+	public class Prisatix : NSObject {
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		static readonly NativeHandle class_ptr = Class.GetHandle ("Prisatix");
+
+		public override NativeHandle ClassHandle => class_ptr;
+
+		// +(DTX_StatusCode)endVisit;
+		[Export ("endVisit")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EndVisit ()
+		{
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("endVisit"));
+		}
+
+		// +(DTX_StatusCode)flushEvents;
+		[Export ("flushEvents")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode FlushEvents ()
+		{
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("flushEvents"));
+		}
+
+		// +(DTX_StatusCode)shutdown;
+		[Export ("shutdown")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode Shutdown ()
+		{
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("shutdown"));
+		}
+
+		// +(DTX_StatusCode)flushEvents;
+		[Export ("flushEvents")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode Start ()
+		{
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("flushEvents"));
+		}
+
+		// +(DTX_StatusCode)startupWithConfig:(NSMutableDictionary * _Nonnull)config;
+		[Export ("startupWithConfig:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode StartupWithConfig (NSMutableDictionary<NSString, NSObject> config)
+		{
+			var ns_config = config.GetNonNullHandle (nameof (config));
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("startupWithConfig:"), ns_config);
+		}
+
+		// +(DTX_StatusCode)startupWithInfoPlistSettings;
+		[Export ("startupWithInfoPlistSettings")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode StartupWithInfoPlistSettings ()
+		{
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("startupWithInfoPlistSettings"));
+		}
+
+		// +(NSString * _Null_unspecified)getCommunicationProblemNotificationName;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static string CommunicationProblemNotificationName {
+			[Export ("getCommunicationProblemNotificationName")]
+			[return: NullAllowed]
+			get {
+				return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("getCommunicationProblemNotificationName")));
+			}
+		}
+
+		// +(DTX_StatusCode)lastErrorCode;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static int LastErrorCode {
+			[Export ("lastErrorCode")]
+			get {
+				return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("lastErrorCode"));
+			}
+		}
+
+		// +(NSString * _Nullable)lastErrorMsg;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static string LastErrorMsg {
+			[Export ("lastErrorMsg")]
+			[return: NullAllowed]
+			get {
+				return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("lastErrorMsg")));
+			}
+		}
+	}
+
 	// @protocol DTXUserPrivacyOptions
 	[Protocol (Name = "DTXUserPrivacyOptions", WrapperType = typeof (DTXUserPrivacyOptionsWrapper))]
 	public partial interface IDTXUserPrivacyOptions : INativeObject, IDisposable
