@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using CoreLocation;
 using Foundation;
 using ObjCRuntime;
 
@@ -19,9 +20,10 @@ namespace Prisatix.Framework {
 		internal const int CaptureOff = 1, CaptureOn = 2, NotInitialized = -1, InvalidParameter = -5, ActionEnded = -6, ActionCancelled = -7;
 
 		static readonly List<CapturedRecord> pending = new List<CapturedRecord> (), sent = new List<CapturedRecord> ();
-		static bool started;
+		static bool started, crashReportingOptedIn;
 		static int visit, lastTagId, lastErrorCode, level = 2;
-		static string lastErrorMsg;
+		static string lastErrorMsg, cookie;
+		static NSDictionary beaconHeaders;
 		internal static readonly List<AgentAction> Open = new List<AgentAction> ();
 
 		public static IReadOnlyList<CapturedRecord> Sent => sent;
@@ -61,6 +63,9 @@ namespace Prisatix.Framework {
 
 		internal static void Drop (int tagId) => pending.RemoveAll (record => record.TagId == tagId);
 
+		static Dictionary<string, string> Strings (NSDictionary dictionary) =>
+			dictionary.ToDictionary (entry => entry.Key.ToString (), entry => (entry.Value as NSString)?.ToString ());
+
 		static int Startup (IReadOnlyDictionary<string, string> config)
 		{
 			if (string.IsNullOrEmpty (config.GetValueOrDefault ("DTXApplicationID")))
@@ -74,7 +79,7 @@ namespace Prisatix.Framework {
 
 		[Export ("startupWithConfig:")]
 		static int StartupWithConfig (NSDictionary config) =>
-			Startup (config.ToDictionary (entry => entry.Key.ToString (), entry => (entry.Value as NSString)?.ToString ()));
+			Startup (Strings (config));
 
 		[Export ("startupWithInfoPlistSettings")]
 		static int StartupWithInfoPlistSettings ()
@@ -103,8 +108,13 @@ namespace Prisatix.Framework {
 		{
 			if (!started)
 				return Fail (NotInitialized, "the agent is not started");
-			foreach (var record in pending)
-				Console.WriteLine (FormattableString.Invariant ($"{record.Kind} tag={record.TagId} name={record.Name} value={record.Value}"));
+			if (cookie != null)
+				pending.Insert (0, new CapturedRecord ("cookie", 0, null, cookie));
+			cookie = null;
+			foreach (var record in pending) {
+				var value = record.Value is IDictionary<string, string> map ? string.Join (", ", map) : record.Value;
+				Console.WriteLine (FormattableString.Invariant ($"{record.Kind} tag={record.TagId} name={record.Name} value={value}"));
+			}
 			sent.AddRange (pending);
 			pending.Clear ();
 			return CaptureOn;
@@ -120,6 +130,49 @@ namespace Prisatix.Framework {
 			Capture ("endVisit", null, null, visit++);
 			return CaptureOn;
 		}
+
+		/// <summary>Crash reporting is available when it is asked for and opted in.</summary>
+		[Export ("enableCrashReportingWithReport:")]
+		[Export ("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail:")]
+		[Export ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:")]
+		[Export ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:")]
+		[Export ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:")]
+		static int EnableCrashReporting (bool sendCrashReport) => sendCrashReport && crashReportingOptedIn ? 5 : 4;
+
+		[Export ("crashReportingOptedIn")]
+		static bool CrashReportingOptedIn () => crashReportingOptedIn;
+
+		[Export ("setCrashReportingOptedIn:")]
+		static void SetCrashReportingOptedIn (bool value) => crashReportingOptedIn = value;
+
+		[Export ("identifyUser:")]
+		static int IdentifyUser (string userId) => Capture ("user", null, userId, null);
+
+		[Export ("identifyUser:parentAction:")]
+		static int IdentifyUser (string userId, AgentAction parentAction) => Capture ("user", parentAction, userId, null);
+
+		[Export ("setGpsLocation:")]
+		static int SetGpsLocation (CLLocation location) => Capture ("location", null, null, (location.Coordinate.Latitude, location.Coordinate.Longitude));
+
+		[Export ("sendEventWithName:attributes:")]
+		static void SendEvent (string name, NSDictionary attributes) => Capture ("customEvent", null, name, Strings (attributes));
+
+		[Export ("sendBizEventWithType:attributes:")]
+		static void SendBizEvent (string type, NSDictionary attributes) => Capture ("bizEvent", null, type, Strings (attributes));
+
+		[Export ("setBeaconHeaders:")]
+		static bool SetBeaconHeaders (NSDictionary headers)
+		{
+			beaconHeaders = headers;
+			return true;
+		}
+
+		[Export ("beaconHeaders")]
+		static NSDictionary BeaconHeaders () => beaconHeaders;
+
+		/// <summary>The cookie goes with the next flush.</summary>
+		[Export ("setMonitorCookie:")]
+		static void SetMonitorCookie (string cookieString) => cookie = cookieString;
 
 		[Export ("lastErrorCode")]
 		static int LastErrorCode () => lastErrorCode;

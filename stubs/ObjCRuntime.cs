@@ -153,7 +153,7 @@ namespace ObjCRuntime {
 			lock (methods) {
 				if (!methods.TryGetValue ((type, selector, isStatic), out var method)) {
 					method = type.GetMethods (BindingFlags.Public | BindingFlags.NonPublic | (isStatic ? BindingFlags.Static : BindingFlags.Instance))
-						.SingleOrDefault (m => m.GetCustomAttribute<ExportAttribute> ()?.Selector == selector)
+						.SingleOrDefault (m => m.GetCustomAttributes<ExportAttribute> ().Any (export => export.Selector == selector))
 						?? throw new MissingMethodException ($"unrecognized selector '{selector}' for {type.Name}");
 					methods [(type, selector, isStatic)] = method;
 				}

@@ -232,7 +232,7 @@ namespace Foundation {
 		public string Name { get; }
 	}
 
-	[AttributeUsage (AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property)]
+	[AttributeUsage (AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property, AllowMultiple = true)]
 	public sealed class ExportAttribute : Attribute {
 		public ExportAttribute (string selector) => Selector = selector;
 		public string Selector { get; }

@@ -424,6 +424,99 @@ namespace Prisatix.MAUI.Binding.iOS {
 
 		public override NativeHandle ClassHandle => class_ptr;
 
+		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport quincyURL:(NSString * _Nonnull)serverURL quincyWaitUntilReachable:(BOOL)waitUntilReachable quincyUserId:(NSString * _Nullable)userId quincyUserName:(NSString * _Nullable)userName quincyContactEmail:(NSString * _Nullable)contactEmail quincyCrashDescription:(NSString * _Nullable)description;
+		[Export ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode ClassEnableCrashReportingWithReport (bool sendCrashReport, string serverURL, bool waitUntilReachable, string userId, string userName, string contactEmail, string description)
+		{
+			if (serverURL == null)
+				throw new ArgumentNullException (nameof (serverURL));
+			var ns_serverURL = CFString.CreateNative (serverURL);
+			var ns_userId = CFString.CreateNative (userId);
+			var ns_userName = CFString.CreateNative (userName);
+			var ns_contactEmail = CFString.CreateNative (contactEmail);
+			var ns_description = CFString.CreateNative (description);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_serverURL, waitUntilReachable ? (byte) 1 : (byte) 0, ns_userId, ns_userName, ns_contactEmail, ns_description);
+			CFString.ReleaseNative (ns_serverURL);
+			CFString.ReleaseNative (ns_userId);
+			CFString.ReleaseNative (ns_userName);
+			CFString.ReleaseNative (ns_contactEmail);
+			CFString.ReleaseNative (ns_description);
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+		}
+
+		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport victoryURL:(NSString * _Nonnull)serverURL victoryUserName:(NSString * _Nullable)userName victoryUserEmail:(NSString * _Nullable)userEmail;
+		[Export ("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, string serverURL, string userName, string userEmail)
+		{
+			if (serverURL == null)
+				throw new ArgumentNullException (nameof (serverURL));
+			var ns_serverURL = CFString.CreateNative (serverURL);
+			var ns_userName = CFString.CreateNative (userName);
+			var ns_userEmail = CFString.CreateNative (userEmail);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_serverURL, ns_userName, ns_userEmail);
+			CFString.ReleaseNative (ns_serverURL);
+			CFString.ReleaseNative (ns_userName);
+			CFString.ReleaseNative (ns_userEmail);
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+		}
+
+		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport;
+		[Export ("enableCrashReportingWithReport:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport)
+		{
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:"), sendCrashReport ? (byte) 1 : (byte) 0);
+		}
+
+		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport emailRecipients:(NSArray * _Nullable)recipients emailSubject:(NSString * _Nullable)subject emailMessage:(NSString * _Nullable)message emailFilename:(NSString * _Nullable)filename sendAppleStyleReport:(BOOL)sendAppleStyleReport alertTitle:(NSString * _Nullable)alertTitle alertMessage:(NSString * _Nullable)alertMessage yesButtonText:(NSString * _Nullable)yesButtonText noButtonText:(NSString * _Nullable)noButtonText;
+		[Export ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, NSObject [] recipients, string subject, string message, string filename, bool sendAppleStyleReport, string alertTitle, string alertMessage, string yesButtonText, string noButtonText)
+		{
+			var nsa_recipients = recipients == null ? null : NSArray.FromNSObjects (recipients);
+			var ns_subject = CFString.CreateNative (subject);
+			var ns_message = CFString.CreateNative (message);
+			var ns_filename = CFString.CreateNative (filename);
+			var ns_alertTitle = CFString.CreateNative (alertTitle);
+			var ns_alertMessage = CFString.CreateNative (alertMessage);
+			var ns_yesButtonText = CFString.CreateNative (yesButtonText);
+			var ns_noButtonText = CFString.CreateNative (noButtonText);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:"), sendCrashReport ? (byte) 1 : (byte) 0, nsa_recipients.GetHandle (), ns_subject, ns_message, ns_filename, sendAppleStyleReport ? (byte) 1 : (byte) 0, ns_alertTitle, ns_alertMessage, ns_yesButtonText, ns_noButtonText);
+			if (nsa_recipients != null)
+				nsa_recipients.Dispose ();
+			CFString.ReleaseNative (ns_subject);
+			CFString.ReleaseNative (ns_message);
+			CFString.ReleaseNative (ns_filename);
+			CFString.ReleaseNative (ns_alertTitle);
+			CFString.ReleaseNative (ns_alertMessage);
+			CFString.ReleaseNative (ns_yesButtonText);
+			CFString.ReleaseNative (ns_noButtonText);
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+		}
+
+		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport hockeyAppIdentifier:(NSString * _Nonnull)appIdentifier hockeyWaitUntilReachable:(BOOL)waitUntilReachable hockeyUserId:(NSString * _Nullable)userId hockeyUserName:(NSString * _Nullable)userName hockeyContactEmail:(NSString * _Nullable)contactEmail hockeyCrashDescription:(NSString * _Nullable)description;
+		[Export ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, string appIdentifier, bool waitUntilReachable, string userId, string userName, string contactEmail, string description)
+		{
+			if (appIdentifier == null)
+				throw new ArgumentNullException (nameof (appIdentifier));
+			var ns_appIdentifier = CFString.CreateNative (appIdentifier);
+			var ns_userId = CFString.CreateNative (userId);
+			var ns_userName = CFString.CreateNative (userName);
+			var ns_contactEmail = CFString.CreateNative (contactEmail);
+			var ns_description = CFString.CreateNative (description);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_appIdentifier, waitUntilReachable ? (byte) 1 : (byte) 0, ns_userId, ns_userName, ns_contactEmail, ns_description);
+			CFString.ReleaseNative (ns_appIdentifier);
+			CFString.ReleaseNative (ns_userId);
+			CFString.ReleaseNative (ns_userName);
+			CFString.ReleaseNative (ns_contactEmail);
+			CFString.ReleaseNative (ns_description);
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+		}
+
 		// +(DTX_StatusCode)endVisit;
 		[Export ("endVisit")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
@@ -438,6 +531,85 @@ namespace Prisatix.MAUI.Binding.iOS {
 		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode FlushEvents ()
 		{
 			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("flushEvents"));
+		}
+
+		// +(DTX_StatusCode)identifyUser:(NSString * _Nullable)userId;
+		[Export ("identifyUser:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode IdentifyUser (string userId)
+		{
+			var ns_userId = CFString.CreateNative (userId);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("identifyUser:"), ns_userId);
+			CFString.ReleaseNative (ns_userId);
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+		}
+
+		// +(DTX_StatusCode)identifyUser:(NSString * _Nullable)userId parentAction:(DTXAction * _Nonnull)parentAction;
+		[Export ("identifyUser:parentAction:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode IdentifyUser (string userId, DTXAction parentAction)
+		{
+			var ns_parentAction = parentAction.GetHandle ();
+			var ns_userId = CFString.CreateNative (userId);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("identifyUser:parentAction:"), ns_userId, ns_parentAction);
+			CFString.ReleaseNative (ns_userId);
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+		}
+
+		// +(BOOL)sendBizEventWithType:(NSString * _Nonnull)type attributes:(NSMutableDictionary<NSString *,id> * _Nullable)attributes;
+		[Export ("sendBizEventWithType:attributes:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static void SendBizEventWithType (string type, NSMutableDictionary<NSString, NSObject> attributes)
+		{
+			if (type == null)
+				throw new ArgumentNullException (nameof (type));
+			var ns_attributes = attributes.GetNonNullHandle (nameof (attributes));
+			var ns_type = CFString.CreateNative (type);
+			global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("sendBizEventWithType:attributes:"), ns_type, ns_attributes);
+			CFString.ReleaseNative (ns_type);
+		}
+
+		// +(BOOL)sendEventWithName:(NSString * _Nonnull)name attributes:(NSMutableDictionary<NSString *,id> * _Nullable)attributes;
+		[Export ("sendEventWithName:attributes:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static void SendEventWithName (string name, NSMutableDictionary<NSString, NSObject> attributes)
+		{
+			if (name == null)
+				throw new ArgumentNullException (nameof (name));
+			var ns_attributes = attributes.GetNonNullHandle (nameof (attributes));
+			var ns_name = CFString.CreateNative (name);
+			global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("sendEventWithName:attributes:"), ns_name, ns_attributes);
+			CFString.ReleaseNative (ns_name);
+		}
+
+		// +(BOOL)setBeaconHeaders:(NSDictionary<NSString *,id> * _Nonnull)beaconHeaders;
+		[Export ("setBeaconHeaders:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static bool SetBeaconHeaders (NSDictionary<NSString, NSString> beaconHeaders)
+		{
+			var ns_beaconHeaders = beaconHeaders.GetHandle ();
+			return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("setBeaconHeaders:"), ns_beaconHeaders) != 0;
+		}
+
+		// +(DTX_StatusCode)setGpsLocation:(CLLocation * _Nonnull)gpsLocation;
+		[Export ("setGpsLocation:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode SetGpsLocation (global::CoreLocation.CLLocation gpsLocation)
+		{
+			var ns_gpsLocation = gpsLocation.GetNonNullHandle (nameof (gpsLocation));
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("setGpsLocation:"), ns_gpsLocation);
+		}
+
+		// +(void)setMonitorCookie:(NSString * _Nonnull)cookieString;
+		[Export ("setMonitorCookie:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static void SetMonitorCookie (string cookieString)
+		{
+			if (cookieString == null)
+				throw new ArgumentNullException (nameof (cookieString));
+			var ns_cookieString = CFString.CreateNative (cookieString);
+			global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("setMonitorCookie:"), ns_cookieString);
+			CFString.ReleaseNative (ns_cookieString);
 		}
 
 		// +(DTX_StatusCode)shutdown;
@@ -473,6 +645,16 @@ namespace Prisatix.MAUI.Binding.iOS {
 			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("startupWithInfoPlistSettings"));
 		}
 
+		// -(NSDictionary<NSString *,NSString *> * _Nullable)beaconHeaders;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static NSDictionary<NSString, NSString> BeaconHeaders {
+			[Export ("beaconHeaders")]
+			[return: NullAllowed]
+			get {
+				return global::ObjCRuntime.Runtime.GetNSObject<NSDictionary<NSString, NSString>> (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("beaconHeaders")));
+			}
+		}
+
 		// +(NSString * _Null_unspecified)getCommunicationProblemNotificationName;
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
 		public static string CommunicationProblemNotificationName {
@@ -480,6 +662,19 @@ namespace Prisatix.MAUI.Binding.iOS {
 			[return: NullAllowed]
 			get {
 				return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("getCommunicationProblemNotificationName")));
+			}
+		}
+
+		// +(BOOL)crashReportingOptedIn;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static bool CrashReportingOptedIn {
+			[Export ("crashReportingOptedIn")]
+			get {
+				return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend (class_ptr, Selector.GetHandle ("crashReportingOptedIn")) != 0;
+			}
+			[Export ("setCrashReportingOptedIn:")]
+			set {
+				global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_bool (class_ptr, Selector.GetHandle ("setCrashReportingOptedIn:"), value ? (byte) 1 : (byte) 0);
 			}
 		}
 
