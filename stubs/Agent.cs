@@ -3,6 +3,8 @@
 // keep records; flushEvents writes each to standard output and moves it to Sent.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -15,12 +17,12 @@ namespace Prisatix.Framework {
 	public sealed record CapturedRecord (string Kind, int TagId, string Name, object Value);
 
 	[Register ("Prisatix", false)]
-	public sealed class Agent {
+	public sealed unsafe class Agent {
 		// The native DTX_StatusCode values.
-		internal const int CaptureOff = 1, CaptureOn = 2, NotInitialized = -1, InvalidParameter = -5, ActionEnded = -6, ActionCancelled = -7;
+		internal const int CaptureOff = 1, CaptureOn = 2, NotInitialized = -1, InvalidRange = -2, InvalidParameter = -5, ActionEnded = -6, ActionCancelled = -7;
 
 		static readonly List<CapturedRecord> pending = new List<CapturedRecord> (), sent = new List<CapturedRecord> ();
-		static bool started, crashReportingOptedIn;
+		static bool started, crashReportingOptedIn, crashReplayOptedIn;
 		static int visit, lastTagId, lastErrorCode, level = 2;
 		static string lastErrorMsg, cookie;
 		static NSDictionary beaconHeaders;
@@ -174,6 +176,45 @@ namespace Prisatix.Framework {
 		[Export ("setMonitorCookie:")]
 		static void SetMonitorCookie (string cookieString) => cookie = cookieString;
 
+		/// <summary>Runs a completion block through its invoke pointer; a null block or default(BlockLiteral) is nil.</summary>
+		static void Complete (IntPtr block, bool value)
+		{
+			if (block != IntPtr.Zero && *(IntPtr*) block != IntPtr.Zero)
+				((delegate* unmanaged<IntPtr, byte, void>) *(IntPtr*) block) (block, value ? (byte) 1 : (byte) 0);
+		}
+
+		[Export ("dataCollectionLevel")]
+		static int DataCollectionLevel () => level;
+
+		[Export ("setDataCollectionLevel:completion:")]
+		static void SetDataCollectionLevel (int dataCollectionLevel, IntPtr completion)
+		{
+			var valid = dataCollectionLevel is >= 0 and <= 2;
+			if (valid)
+				level = dataCollectionLevel;
+			else
+				Fail (InvalidRange, $"{dataCollectionLevel} is not a data collection level");
+			Complete (completion, valid);
+		}
+
+		[Export ("userPrivacyOptions")]
+		static AgentPrivacyOptions UserPrivacyOptions () => new AgentPrivacyOptions {
+			Level = level, CrashReporting = crashReportingOptedIn, CrashReplay = crashReplayOptedIn, Locale = CultureInfo.CurrentCulture.Name,
+		};
+
+		[Export ("applyUserPrivacyOptions:completion:")]
+		static void ApplyUserPrivacyOptions (AgentPrivacyOptions options, IntPtr completion)
+		{
+			(level, crashReportingOptedIn, crashReplayOptedIn) = (options.Level, options.CrashReporting, options.CrashReplay);
+			Complete (completion, true);
+		}
+
+		[Export ("getRequestTagHeader")]
+		static string RequestTagHeader () => "x-prisatix";
+
+		[Export ("getRequestTagValueForURL:")]
+		static string RequestTagValue (NSUrl url) => Tag (Open.LastOrDefault (), url);
+
 		[Export ("lastErrorCode")]
 		static int LastErrorCode () => lastErrorCode;
 
@@ -290,5 +331,64 @@ namespace Prisatix.Framework {
 		static string Describe (NSException exception) => $"{exception.Name}: {exception.Reason}";
 
 		static string Describe (NSError error) => $"{error.Domain} {error.Code}";
+	}
+
+	[Register ("_TtC9Prisatix22DTXUserPrivacyOptions", false)]
+	sealed class AgentPrivacyOptions {
+		internal int Level;
+		internal bool CrashReporting, CrashReplay;
+		internal string Locale;
+
+		[Export ("currentLocale")]
+		string CurrentLocale () => Locale;
+
+		[Export ("dataCollectionLevel")]
+		int DataCollectionLevel () => Level;
+
+		[Export ("setDataCollectionLevel:")]
+		void SetDataCollectionLevel (int value) => Level = value;
+
+		[Export ("crashReportingOptedIn")]
+		bool CrashReportingOptedIn () => CrashReporting;
+
+		[Export ("setCrashReportingOptedIn:")]
+		void SetCrashReportingOptedIn (bool value) => CrashReporting = value;
+
+		[Export ("crashReplayOptedIn")]
+		bool CrashReplayOptedIn () => CrashReplay;
+
+		[Export ("setCrashReplayOptedIn:")]
+		void SetCrashReplayOptedIn (bool value) => CrashReplay = value;
+	}
+
+	[Register ("DTXWebRequestTiming", false)]
+	sealed class AgentWebRequestTiming {
+		string tag;
+		NSUrl url;
+		Stopwatch watch;
+
+		[Export ("getDTXWebRequestTiming:requestUrl:")]
+		static AgentWebRequestTiming Get (string tag, NSUrl url) => new AgentWebRequestTiming { tag = tag, url = url };
+
+		[Export ("startWebRequestTiming")]
+		int Start ()
+		{
+			watch = Stopwatch.StartNew ();
+			return Agent.CaptureOn;
+		}
+
+		[Export ("stopWebRequestTiming:")]
+		int Stop (string errorCode) => Stop (errorCode, 0, 0);
+
+		/// <summary>Captures tag, URL, status code, bytes sent and received, and the duration in milliseconds.</summary>
+		[Export ("stopWebRequestTiming:bytesSent:bytesReceived:")]
+		int Stop (string statusCode, long bytesSent, long bytesReceived)
+		{
+			if (watch is null)
+				return Agent.Fail (Agent.InvalidParameter, "the timing was not started");
+			var status = Agent.Capture ("webRequest", null, tag, (url?.AbsoluteString, statusCode, bytesSent, bytesReceived, watch.ElapsedMilliseconds));
+			watch = null;
+			return status;
+		}
 	}
 }

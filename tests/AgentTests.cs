@@ -20,7 +20,11 @@ namespace Prisatix.MAUI.Binding.iOS.Tests {
 			{ new NSString ("DTXBeaconURL"), new NSString (beaconUrl) },
 		};
 
-		internal static void Start () => Assert.Equal (CaptureOn, Prisatix.StartupWithConfig (Config ("https://beacon.test/mbeacon")));
+		internal static void Start ()
+		{
+			Assert.Equal (CaptureOn, Prisatix.StartupWithConfig (Config ("https://beacon.test/mbeacon")));
+			Prisatix.SetDataCollectionLevel (Enums.Prisatix.DTX_DataCollectionLevel.UserBehavior, null);
+		}
 
 		internal static List<CapturedRecord> Flush (Func<CapturedRecord, bool> which)
 		{

@@ -424,6 +424,17 @@ namespace Prisatix.MAUI.Binding.iOS {
 
 		public override NativeHandle ClassHandle => class_ptr;
 
+		// +(void)applyUserPrivacyOptions:(DTXUserPrivacyOptions * _Nonnull)userOptions completion:(void (^ _Nullable)(BOOL))completion;
+		[Export ("applyUserPrivacyOptions:completion:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static unsafe void ApplyUserPrivacyOptions (DTXUserPrivacyOptions userOptions, global::System.Action<bool> completion)
+		{
+			var ns_userOptions = userOptions.GetNonNullHandle (nameof (userOptions));
+			using var block_completion = Trampolines.SDActionArity1V0.CreateNullableBlock (completion);
+			BlockLiteral *block_ptr_completion = completion is null ? null : &block_completion;
+			global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("applyUserPrivacyOptions:completion:"), ns_userOptions, (IntPtr) block_ptr_completion);
+		}
+
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport quincyURL:(NSString * _Nonnull)serverURL quincyWaitUntilReachable:(BOOL)waitUntilReachable quincyUserId:(NSString * _Nullable)userId quincyUserName:(NSString * _Nullable)userName quincyContactEmail:(NSString * _Nullable)contactEmail quincyCrashDescription:(NSString * _Nullable)description;
 		[Export ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
@@ -533,6 +544,16 @@ namespace Prisatix.MAUI.Binding.iOS {
 			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("flushEvents"));
 		}
 
+		// +(NSString * _Nullable)getRequestTagValueForURL:(NSURL * _Nonnull)url;
+		[Export ("getRequestTagValueForURL:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		[return: NullAllowed]
+		public static string GetRequestTagValueForURL (NSUrl url)
+		{
+			var ns_url = url.GetHandle ();
+			return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("getRequestTagValueForURL:"), ns_url));
+		}
+
 		// +(DTX_StatusCode)identifyUser:(NSString * _Nullable)userId;
 		[Export ("identifyUser:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
@@ -591,6 +612,16 @@ namespace Prisatix.MAUI.Binding.iOS {
 			return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("setBeaconHeaders:"), ns_beaconHeaders) != 0;
 		}
 
+		// +(void)setDataCollectionLevel:(DTX_DataCollectionLevel)dataCollectionLevel completion:(void (^ _Nullable)(BOOL))completion;
+		[Export ("setDataCollectionLevel:completion:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static unsafe void SetDataCollectionLevel (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_DataCollectionLevel dataCollectionLevel, global::System.Action<bool> completion)
+		{
+			using var block_completion = Trampolines.SDActionArity1V0.CreateNullableBlock (completion);
+			BlockLiteral *block_ptr_completion = completion is null ? null : &block_completion;
+			global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_int_NativeHandle (class_ptr, Selector.GetHandle ("setDataCollectionLevel:completion:"), (int) dataCollectionLevel, (IntPtr) block_ptr_completion);
+		}
+
 		// +(DTX_StatusCode)setGpsLocation:(CLLocation * _Nonnull)gpsLocation;
 		[Export ("setGpsLocation:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
@@ -637,6 +668,14 @@ namespace Prisatix.MAUI.Binding.iOS {
 			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_NativeHandle (class_ptr, Selector.GetHandle ("startupWithConfig:"), ns_config);
 		}
 
+		// +(DTXUserPrivacyOptions * _Nonnull)userPrivacyOptions;
+		[Export ("userPrivacyOptions")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static DTXUserPrivacyOptions UserPrivacyOptions ()
+		{
+			return global::ObjCRuntime.Runtime.GetNSObject<DTXUserPrivacyOptions> (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("userPrivacyOptions")));
+		}
+
 		// +(DTX_StatusCode)startupWithInfoPlistSettings;
 		[Export ("startupWithInfoPlistSettings")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
@@ -678,6 +717,15 @@ namespace Prisatix.MAUI.Binding.iOS {
 			}
 		}
 
+		// +(DTX_DataCollectionLevel)dataCollectionLevel;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_DataCollectionLevel DataCollectionLevel {
+			[Export ("dataCollectionLevel")]
+			get {
+				return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_DataCollectionLevel) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("dataCollectionLevel"));
+			}
+		}
+
 		// +(DTX_StatusCode)lastErrorCode;
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
 		public static int LastErrorCode {
@@ -695,6 +743,182 @@ namespace Prisatix.MAUI.Binding.iOS {
 			get {
 				return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("lastErrorMsg")));
 			}
+		}
+
+		// +(NSString * _Nullable)getRequestTagHeader;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static string RequestTagHeader {
+			[Export ("getRequestTagHeader")]
+			[return: NullAllowed]
+			get {
+				return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("getRequestTagHeader")));
+			}
+		}
+	}
+
+	// @interface DTXUserPrivacyOptions : NSObject
+	[Register ("_TtC9Prisatix22DTXUserPrivacyOptions", true)]
+	public class DTXUserPrivacyOptions : NSObject, IDTXUserPrivacyOptions {
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		static readonly NativeHandle class_ptr = Class.GetHandle ("_TtC9Prisatix22DTXUserPrivacyOptions");
+
+		public override NativeHandle ClassHandle => class_ptr;
+
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		protected internal DTXUserPrivacyOptions (NativeHandle handle) : base (handle)
+		{
+			IsDirectBinding = GetType ().Assembly == global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.this_assembly;
+		}
+
+		// -(BOOL)crashReplayOptedIn;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public virtual bool CrashReplayOptedIn {
+			[Export ("crashReplayOptedIn")]
+			get {
+				if (IsDirectBinding) {
+					return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend (this.Handle, Selector.GetHandle ("crashReplayOptedIn")) != 0;
+				} else {
+					return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("crashReplayOptedIn")) != 0;
+				}
+			}
+			[Export ("setCrashReplayOptedIn:")]
+			set {
+				if (IsDirectBinding) {
+					global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_bool (this.Handle, Selector.GetHandle ("setCrashReplayOptedIn:"), value ? (byte) 1 : (byte) 0);
+				} else {
+					global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSendSuper_bool (this.SuperHandle, Selector.GetHandle ("setCrashReplayOptedIn:"), value ? (byte) 1 : (byte) 0);
+				}
+			}
+		}
+
+		// -(BOOL)crashReportingOptedIn;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public virtual bool CrashReportingOptedIn {
+			[Export ("crashReportingOptedIn")]
+			get {
+				if (IsDirectBinding) {
+					return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend (this.Handle, Selector.GetHandle ("crashReportingOptedIn")) != 0;
+				} else {
+					return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("crashReportingOptedIn")) != 0;
+				}
+			}
+			[Export ("setCrashReportingOptedIn:")]
+			set {
+				if (IsDirectBinding) {
+					global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_bool (this.Handle, Selector.GetHandle ("setCrashReportingOptedIn:"), value ? (byte) 1 : (byte) 0);
+				} else {
+					global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSendSuper_bool (this.SuperHandle, Selector.GetHandle ("setCrashReportingOptedIn:"), value ? (byte) 1 : (byte) 0);
+				}
+			}
+		}
+
+		// @property (readonly, nonatomic, copy) NSString * _Null_unspecified currentLocale;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public virtual string CurrentLocale {
+			[Export ("currentLocale")]
+			get {
+				if (IsDirectBinding) {
+					return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (this.Handle, Selector.GetHandle ("currentLocale")));
+				} else {
+					return CFString.FromHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("currentLocale")));
+				}
+			}
+		}
+
+		// -(enum DTX_DataCollectionLevel)dataCollectionLevel;
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public virtual global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_DataCollectionLevel DataCollectionLevel {
+			[Export ("dataCollectionLevel")]
+			get {
+				if (IsDirectBinding) {
+					return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_DataCollectionLevel) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (this.Handle, Selector.GetHandle ("dataCollectionLevel"));
+				} else {
+					return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_DataCollectionLevel) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("dataCollectionLevel"));
+				}
+			}
+			[Export ("setDataCollectionLevel:")]
+			set {
+				if (IsDirectBinding) {
+					global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_int (this.Handle, Selector.GetHandle ("setDataCollectionLevel:"), (int) value);
+				} else {
+					global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSendSuper_int (this.SuperHandle, Selector.GetHandle ("setDataCollectionLevel:"), (int) value);
+				}
+			}
+		}
+	}
+
+	// @interface DTXWebRequestTiming : NSObject
+	[Register ("DTXWebRequestTiming", true)]
+	public class DTXWebRequestTiming : NSObject {
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		static readonly NativeHandle class_ptr = Class.GetHandle ("DTXWebRequestTiming");
+
+		public override NativeHandle ClassHandle => class_ptr;
+
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		protected internal DTXWebRequestTiming (NativeHandle handle) : base (handle)
+		{
+			IsDirectBinding = GetType ().Assembly == global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.this_assembly;
+		}
+
+		// +(DTXWebRequestTiming * _Nonnull)getDTXWebRequestTiming:(NSString * _Nonnull)requestTagString requestUrl:(NSURL * _Nonnull)requestUrl;
+		[Export ("getDTXWebRequestTiming:requestUrl:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public static DTXWebRequestTiming GetDTXWebRequestTiming (string requestTagString, NSUrl requestUrl)
+		{
+			if (requestTagString == null)
+				throw new ArgumentNullException (nameof (requestTagString));
+			var ns_requestUrl = requestUrl.GetHandle ();
+			var ns_requestTagString = CFString.CreateNative (requestTagString);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("getDTXWebRequestTiming:requestUrl:"), ns_requestTagString, ns_requestUrl);
+			CFString.ReleaseNative (ns_requestTagString);
+			return global::ObjCRuntime.Runtime.GetNSObject<DTXWebRequestTiming> (ret);
+		}
+
+		// -(enum DTX_StatusCode)startWebRequestTiming;
+		[Export ("startWebRequestTiming")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public virtual global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode StartWebRequestTiming ()
+		{
+			if (IsDirectBinding) {
+				return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (this.Handle, Selector.GetHandle ("startWebRequestTiming"));
+			} else {
+				return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("startWebRequestTiming"));
+			}
+		}
+
+		// -(enum DTX_StatusCode)stopWebRequestTiming:(NSString * _Nullable)errorCode;
+		[Export ("stopWebRequestTiming:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public virtual global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode StopWebRequestTiming (string errorCode)
+		{
+			var ns_errorCode = CFString.CreateNative (errorCode);
+			global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode ret;
+			if (IsDirectBinding) {
+				ret = (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_NativeHandle (this.Handle, Selector.GetHandle ("stopWebRequestTiming:"), ns_errorCode);
+			} else {
+				ret = (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSendSuper_NativeHandle (this.SuperHandle, Selector.GetHandle ("stopWebRequestTiming:"), ns_errorCode);
+			}
+			CFString.ReleaseNative (ns_errorCode);
+			return ret;
+		}
+
+		// -(enum DTX_StatusCode)stopWebRequestTiming:(NSString * _Nullable)statusCode bytesSent:(int64_t)bytesSent bytesReceived:(int64_t)bytesReceived;
+		[Export ("stopWebRequestTiming:bytesSent:bytesReceived:")]
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		public virtual global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode StopWebRequestTiming (string statusCode, long bytesSent, long bytesReceived)
+		{
+			var ns_statusCode = CFString.CreateNative (statusCode);
+			global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode ret;
+			if (IsDirectBinding) {
+				ret = (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_NativeHandle_Int64_Int64 (this.Handle, Selector.GetHandle ("stopWebRequestTiming:bytesSent:bytesReceived:"), ns_statusCode, bytesSent, bytesReceived);
+			} else {
+				ret = (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSendSuper_NativeHandle_Int64_Int64 (this.SuperHandle, Selector.GetHandle ("stopWebRequestTiming:bytesSent:bytesReceived:"), ns_statusCode, bytesSent, bytesReceived);
+			}
+			CFString.ReleaseNative (ns_statusCode);
+			return ret;
 		}
 	}
 
