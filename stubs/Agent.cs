@@ -19,7 +19,7 @@ namespace Prisatix.Framework {
 	[Register ("Prisatix", false)]
 	public sealed unsafe class Agent {
 		// The native DTX_StatusCode values.
-		internal const int CaptureOff = 1, CaptureOn = 2, NotInitialized = -1, InvalidRange = -2, InvalidParameter = -5, ActionEnded = -6, ActionCancelled = -7;
+		internal const int CaptureOff = 1, CaptureOn = 2, CrashReportingUnavailable = 4, CrashReportingAvailable = 5, NotInitialized = -1, InvalidRange = -2, InvalidParameter = -5, ActionEnded = -6, ActionCancelled = -7;
 
 		static readonly List<CapturedRecord> pending = new List<CapturedRecord> (), sent = new List<CapturedRecord> ();
 		static bool started, crashReportingOptedIn, crashReplayOptedIn;
@@ -59,8 +59,13 @@ namespace Prisatix.Framework {
 		/// <summary>A request tag: the visit number, the action's tag id and the URL's host.</summary>
 		internal static string Tag (AgentAction action, NSUrl url)
 		{
-			var status = started ? url?.Host is null ? Fail (InvalidParameter, "the URL has no host") : CaptureOn : Fail (NotInitialized, "the agent is not started");
-			return status == CaptureOn ? $"{visit}-{action?.TagId ?? 0}-{url.Host}" : null;
+			if (!started)
+				Fail (NotInitialized, "the agent is not started");
+			else if (url?.Host is null)
+				Fail (InvalidParameter, "the URL has no host");
+			else
+				return $"{visit}-{action?.TagId ?? 0}-{url.Host}";
+			return null;
 		}
 
 		internal static void Drop (int tagId) => pending.RemoveAll (record => record.TagId == tagId);
@@ -80,8 +85,7 @@ namespace Prisatix.Framework {
 		}
 
 		[Export ("startupWithConfig:")]
-		static int StartupWithConfig (NSDictionary config) =>
-			Startup (Strings (config));
+		static int StartupWithConfig (NSDictionary config) => Startup (Strings (config));
 
 		[Export ("startupWithInfoPlistSettings")]
 		static int StartupWithInfoPlistSettings ()
@@ -139,7 +143,7 @@ namespace Prisatix.Framework {
 		[Export ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:")]
 		[Export ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:")]
 		[Export ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:")]
-		static int EnableCrashReporting (bool sendCrashReport) => sendCrashReport && crashReportingOptedIn ? 5 : 4;
+		static int EnableCrashReporting (bool sendCrashReport) => sendCrashReport && crashReportingOptedIn ? CrashReportingAvailable : CrashReportingUnavailable;
 
 		[Export ("crashReportingOptedIn")]
 		static bool CrashReportingOptedIn () => crashReportingOptedIn;
