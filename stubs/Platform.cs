@@ -137,7 +137,7 @@ namespace Foundation {
 		/// <summary>Allocates a native instance of ClassHandle's class, to be sent init.</summary>
 		protected NSObject (NSObjectFlag x) => Handle = Runtime.Register (Runtime.Alloc (ClassHandle), this);
 
-		protected NSObject (NativeHandle handle) => Runtime.Register (Handle = handle, this);
+		protected NSObject (NativeHandle handle) => Runtime.Wrap (Handle = handle, this);
 
 		public NativeHandle Handle { get; private set; }
 
@@ -160,7 +160,7 @@ namespace Foundation {
 		{
 			if (handle.Handle == IntPtr.Zero)
 				throw new Exception ($"Could not initialize an instance of the type '{GetType ().FullName}': the native '{initSelector}' method returned nil.");
-			Runtime.Register (Handle = handle, this);
+			Runtime.Wrap (Handle = handle, this);
 		}
 
 		public void Dispose ()
