@@ -104,12 +104,12 @@ namespace ObjCRuntime {
 			return NativeLibrary.TryLoad (file, out var handle) ? handle : IntPtr.Zero;
 		}
 
-		/// <summary>The symbol's address; the caller reads what is there.</summary>
-		public static IntPtr GetIntPtr (IntPtr handle, string symbol) =>
+		/// <summary>The symbol's address.</summary>
+		public static IntPtr dlsym (IntPtr handle, string symbol) =>
 			NativeLibrary.TryGetExport (handle, symbol, out var address) ? address : IntPtr.Zero;
 
 		public static double GetDouble (IntPtr handle, string symbol) =>
-			BitConverter.Int64BitsToDouble (Marshal.ReadInt64 (GetIntPtr (handle, symbol)));
+			BitConverter.Int64BitsToDouble (Marshal.ReadInt64 (dlsym (handle, symbol)));
 	}
 }
 

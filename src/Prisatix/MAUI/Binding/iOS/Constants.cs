@@ -19,7 +19,7 @@ namespace Prisatix.MAUI.Binding.iOS {
 		public static IntPtr Prisatix_FrameworkVersionString {
 			// This is the address of the native character array, not a managed string, so the
 			// caller must read its bytes.
-			get { return Dlfcn.GetIntPtr (Libraries.Prisatix.Handle, "Prisatix_FrameworkVersionString"); }
+			get { return Dlfcn.dlsym (Libraries.Prisatix.Handle, "Prisatix_FrameworkVersionString"); }
 		}
 	}
 }
