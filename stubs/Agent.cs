@@ -173,8 +173,12 @@ namespace Prisatix.Framework {
 			return true;
 		}
 
+		[Export ("init")]
+		Agent Init () => this;
+
+		/// <summary>An instance method, as the native framework declares it.</summary>
 		[Export ("beaconHeaders")]
-		static NSDictionary BeaconHeaders () => beaconHeaders;
+		NSDictionary BeaconHeaders () => beaconHeaders;
 
 		/// <summary>The cookie goes with the next flush.</summary>
 		[Export ("setMonitorCookie:")]

@@ -61,9 +61,10 @@ namespace Prisatix.MAUI.Binding.iOS.Tests {
 			Start ();
 			var headers = new NSMutableDictionary<NSString, NSString> { { new NSString ("Authorization"), new NSString ("Bearer t") } };
 			Assert.True (Prisatix.SetBeaconHeaders (headers));
-			Assert.Equal ("Bearer t", Prisatix.BeaconHeaders [new NSString ("Authorization")].ToString ());
+			var agent = new Prisatix ();
+			Assert.Equal ("Bearer t", agent.BeaconHeaders [new NSString ("Authorization")].ToString ());
 			Assert.True (Prisatix.SetBeaconHeaders (null));
-			Assert.Null (Prisatix.BeaconHeaders);
+			Assert.Null (agent.BeaconHeaders);
 
 			Prisatix.SetMonitorCookie ("session=42");
 			Assert.Single (Flush (record => record.Kind == "cookie" && (string) record.Value == "session=42"));

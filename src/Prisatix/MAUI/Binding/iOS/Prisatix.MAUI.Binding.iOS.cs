@@ -424,6 +424,19 @@ namespace Prisatix.MAUI.Binding.iOS {
 
 		public override NativeHandle ClassHandle => class_ptr;
 
+		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		[Export ("init")]
+		public Prisatix () : base (NSObjectFlag.Empty)
+		{
+			IsDirectBinding = GetType ().Assembly == global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.this_assembly;
+			if (IsDirectBinding) {
+				InitializeHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.IntPtr_objc_msgSend (this.Handle, Selector.GetHandle ("init")), "init");
+			} else {
+				InitializeHandle (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.IntPtr_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("init")), "init");
+			}
+		}
+
 		// +(void)applyUserPrivacyOptions:(DTXUserPrivacyOptions * _Nonnull)userOptions completion:(void (^ _Nullable)(BOOL))completion;
 		[Export ("applyUserPrivacyOptions:completion:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
@@ -686,11 +699,15 @@ namespace Prisatix.MAUI.Binding.iOS {
 
 		// -(NSDictionary<NSString *,NSString *> * _Nullable)beaconHeaders;
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
-		public static NSDictionary<NSString, NSString> BeaconHeaders {
+		public virtual NSDictionary<NSString, NSString> BeaconHeaders {
 			[Export ("beaconHeaders")]
 			[return: NullAllowed]
 			get {
-				return global::ObjCRuntime.Runtime.GetNSObject<NSDictionary<NSString, NSString>> (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (class_ptr, Selector.GetHandle ("beaconHeaders")));
+				if (IsDirectBinding) {
+					return global::ObjCRuntime.Runtime.GetNSObject<NSDictionary<NSString, NSString>> (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSend (this.Handle, Selector.GetHandle ("beaconHeaders")));
+				} else {
+					return global::ObjCRuntime.Runtime.GetNSObject<NSDictionary<NSString, NSString>> (global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.NativeHandle_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("beaconHeaders")));
+				}
 			}
 		}
 

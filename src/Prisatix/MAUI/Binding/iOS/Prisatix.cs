@@ -36,7 +36,6 @@ namespace Prisatix.MAUI.Binding.iOS {
 		DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, string appIdentifier, bool waitUntilReachable, [NullAllowed] string userId, [NullAllowed] string userName, [NullAllowed] string contactEmail, [NullAllowed] string description);
 
 		// -(NSDictionary<NSString *,NSString *> * _Nullable)beaconHeaders __attribute__((warn_unused_result("")));
-		[Static]
 		[Export ("beaconHeaders")]
 		[return: NullAllowed]
 		NSDictionary<NSString, NSString> BeaconHeaders { get; }
