@@ -26,6 +26,7 @@ namespace Prisatix.Framework {
 		static int visit, lastTagId, lastErrorCode, level = 2;
 		static string lastErrorMsg, cookie;
 		static NSDictionary beaconHeaders;
+		static IReadOnlyDictionary<string, string> settings;
 		internal static readonly List<AgentAction> Open = new List<AgentAction> ();
 
 		public static IReadOnlyList<CapturedRecord> Sent => sent;
@@ -80,9 +81,14 @@ namespace Prisatix.Framework {
 			if (!Uri.TryCreate (config.GetValueOrDefault ("DTXBeaconURL"), UriKind.Absolute, out var beacon) || (beacon.Scheme != "http" && beacon.Scheme != "https"))
 				return Fail (InvalidParameter, "DTXBeaconURL is not an absolute http or https URL");
 			started = true;
+			settings = config;
 			visit++;
 			return CaptureOn;
 		}
+
+		/// <summary>Starts the agent again with the settings it was last started with.</summary>
+		[Export ("start")]
+		static int Start () => settings is null ? Fail (NotInitialized, "the agent was never configured") : started ? CaptureOn : Startup (settings);
 
 		[Export ("startupWithConfig:")]
 		static int StartupWithConfig (NSDictionary config) => Startup (Strings (config));

@@ -45,6 +45,8 @@ namespace Prisatix.MAUI.Binding.iOS.Tests {
 			Assert.Equal (Error_NotInitialized, Prisatix.FlushEvents ());
 			Assert.Equal ((int) Error_NotInitialized, Prisatix.LastErrorCode);
 			Assert.StartsWith ("flushEvents:", Prisatix.LastErrorMsg);
+			Assert.Equal (CaptureOn, Prisatix.Start ());
+			Assert.Equal (CaptureOn, Prisatix.FlushEvents ());
 		}
 
 		[Fact]

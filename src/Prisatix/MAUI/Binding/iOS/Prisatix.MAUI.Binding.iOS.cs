@@ -664,12 +664,12 @@ namespace Prisatix.MAUI.Binding.iOS {
 			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("shutdown"));
 		}
 
-		// +(DTX_StatusCode)flushEvents;
-		[Export ("flushEvents")]
+		// +(DTX_StatusCode)start;
+		[Export ("start")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
 		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode Start ()
 		{
-			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("flushEvents"));
+			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend (class_ptr, Selector.GetHandle ("start"));
 		}
 
 		// +(DTX_StatusCode)startupWithConfig:(NSMutableDictionary * _Nonnull)config;

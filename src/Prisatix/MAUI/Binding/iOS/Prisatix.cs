@@ -121,9 +121,9 @@ namespace Prisatix.MAUI.Binding.iOS {
 		[Export ("endVisit")]
 		DTX_StatusCode EndVisit ();
 
-		// +(DTX_StatusCode)flushEvents;
+		// +(DTX_StatusCode)start;
 		[Static]
-		[Export ("flushEvents")]
+		[Export ("start")]
 		DTX_StatusCode Start ();
 
 		// +(DTX_StatusCode)startupWithInfoPlistSettings;
