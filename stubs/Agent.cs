@@ -19,7 +19,7 @@ namespace Prisatix.Framework {
 	[Register ("Prisatix", false)]
 	public sealed unsafe class Agent {
 		// The native DTX_StatusCode values.
-		internal const int CaptureOff = 1, CaptureOn = 2, CrashReportingUnavailable = 4, CrashReportingAvailable = 5, NotInitialized = -1, InvalidRange = -2, InvalidParameter = -5, ActionEnded = -6, ActionCancelled = -7;
+		internal const int CaptureOff = 1, CaptureOn = 2, NotInitialized = -1, InvalidRange = -2, InvalidParameter = -5, ActionEnded = -6, ActionCancelled = -7;
 
 		static readonly List<CapturedRecord> pending = new List<CapturedRecord> (), sent = new List<CapturedRecord> ();
 		static bool started, crashReportingOptedIn, crashReplayOptedIn;
@@ -149,7 +149,7 @@ namespace Prisatix.Framework {
 		[Export ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:")]
 		[Export ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:")]
 		[Export ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:")]
-		static int EnableCrashReporting (bool sendCrashReport) => sendCrashReport && crashReportingOptedIn ? CrashReportingAvailable : CrashReportingUnavailable;
+		static bool EnableCrashReporting (bool sendCrashReport) => sendCrashReport && crashReportingOptedIn;
 
 		[Export ("crashReportingOptedIn")]
 		static bool CrashReportingOptedIn () => crashReportingOptedIn;

@@ -19,21 +19,21 @@ namespace Prisatix.MAUI.Binding.iOS.Tests {
 		{
 			Prisatix.CrashReportingOptedIn = true;
 			Assert.True (Prisatix.CrashReportingOptedIn);
-			Assert.Equal (CrashReportingAvailable, Prisatix.EnableCrashReportingWithReport (true));
-			Assert.Equal (CrashReportingAvailable, Prisatix.EnableCrashReportingWithReport (true, "https://crash.test", "ann", null));
-			Assert.Equal (CrashReportingAvailable, Prisatix.EnableCrashReportingWithReport (true, "app-1", false, "u1", null, null, "crashed"));
-			Assert.Equal (CrashReportingAvailable, Prisatix.EnableCrashReportingWithReport (true, new NSObject [] { new NSString ("ops@shop.test") }, "crash", null, null, true, null, null, "Yes", "No"));
-			Assert.Equal (CrashReportingAvailable, Prisatix.ClassEnableCrashReportingWithReport (true, "https://crash.test", true, null, "ann", null, null));
+			Assert.True (Prisatix.EnableCrashReportingWithReport (true));
+			Assert.True (Prisatix.EnableCrashReportingWithReport (true, "https://crash.test", "ann", null));
+			Assert.True (Prisatix.EnableCrashReportingWithReport (true, "app-1", false, "u1", null, null, "crashed"));
+			Assert.True (Prisatix.EnableCrashReportingWithReport (true, new NSObject [] { new NSString ("ops@shop.test") }, "crash", null, null, true, null, null, "Yes", "No"));
+			Assert.True (Prisatix.ClassEnableCrashReportingWithReport (true, "https://crash.test", true, null, "ann", null, null));
 		}
 
 		[Fact]
 		public void CrashReportingIsUnavailableWhenNotOptedInOrNotAskedFor ()
 		{
 			Prisatix.CrashReportingOptedIn = true;
-			Assert.Equal (CrashReportingUnavailable, Prisatix.EnableCrashReportingWithReport (false, "app-1", true, null, null, null, null));
+			Assert.False (Prisatix.EnableCrashReportingWithReport (false, "app-1", true, null, null, null, null));
 			Prisatix.CrashReportingOptedIn = false;
 			Assert.False (Prisatix.CrashReportingOptedIn);
-			Assert.Equal (CrashReportingUnavailable, Prisatix.EnableCrashReportingWithReport (true));
+			Assert.False (Prisatix.EnableCrashReportingWithReport (true));
 		}
 
 		[Fact]

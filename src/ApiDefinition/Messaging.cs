@@ -132,32 +132,32 @@ namespace Prisatix.MAUI.Binding.iOS.ApiDefinition {
 		public extern static NativeHandle NativeHandle_objc_msgSendSuper (IntPtr receiver, IntPtr selector);
 
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
-		public extern static int int_objc_msgSend_bool (IntPtr receiver, IntPtr selector, byte arg1);
+		public extern static byte bool_objc_msgSend_bool (IntPtr receiver, IntPtr selector, byte arg1);
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
-		public extern static int int_objc_msgSendSuper_bool (IntPtr receiver, IntPtr selector, byte arg1);
+		public extern static byte bool_objc_msgSendSuper_bool (IntPtr receiver, IntPtr selector, byte arg1);
 
 		/// <summary>
 		/// Each byte slot stands for a native BOOL, and moving one to another position misaligns
 		/// every argument after it.
 		/// </summary>
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
-		public extern static int int_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, byte arg3, NativeHandle arg4, NativeHandle arg5, NativeHandle arg6, NativeHandle arg7);
+		public extern static byte bool_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, byte arg3, NativeHandle arg4, NativeHandle arg5, NativeHandle arg6, NativeHandle arg7);
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
-		public extern static int int_objc_msgSendSuper_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, byte arg3, NativeHandle arg4, NativeHandle arg5, NativeHandle arg6, NativeHandle arg7);
+		public extern static byte bool_objc_msgSendSuper_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, byte arg3, NativeHandle arg4, NativeHandle arg5, NativeHandle arg6, NativeHandle arg7);
 
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
-		public extern static int int_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4);
+		public extern static byte bool_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4);
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
-		public extern static int int_objc_msgSendSuper_bool_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4);
+		public extern static byte bool_objc_msgSendSuper_bool_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4);
 
 		/// <summary>
 		/// Ten arguments exceed the integer argument registers, so the rest go on the stack; the
 		/// declared widths decide where the native side looks for each one.
 		/// </summary>
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
-		public extern static int int_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4, NativeHandle arg5, byte arg6, NativeHandle arg7, NativeHandle arg8, NativeHandle arg9, NativeHandle arg10);
+		public extern static byte bool_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4, NativeHandle arg5, byte arg6, NativeHandle arg7, NativeHandle arg8, NativeHandle arg9, NativeHandle arg10);
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
-		public extern static int int_objc_msgSendSuper_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4, NativeHandle arg5, byte arg6, NativeHandle arg7, NativeHandle arg8, NativeHandle arg9, NativeHandle arg10);
+		public extern static byte bool_objc_msgSendSuper_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, byte arg1, NativeHandle arg2, NativeHandle arg3, NativeHandle arg4, NativeHandle arg5, byte arg6, NativeHandle arg7, NativeHandle arg8, NativeHandle arg9, NativeHandle arg10);
 
 		[DllImport (LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
 		public extern static void void_objc_msgSend_NativeHandle (IntPtr receiver, IntPtr selector, NativeHandle arg1);

@@ -451,7 +451,7 @@ namespace Prisatix.MAUI.Binding.iOS {
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport quincyURL:(NSString * _Nonnull)serverURL quincyWaitUntilReachable:(BOOL)waitUntilReachable quincyUserId:(NSString * _Nullable)userId quincyUserName:(NSString * _Nullable)userName quincyContactEmail:(NSString * _Nullable)contactEmail quincyCrashDescription:(NSString * _Nullable)description;
 		[Export ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
-		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode ClassEnableCrashReportingWithReport (bool sendCrashReport, string serverURL, bool waitUntilReachable, string userId, string userName, string contactEmail, string description)
+		public static bool ClassEnableCrashReportingWithReport (bool sendCrashReport, string serverURL, bool waitUntilReachable, string userId, string userName, string contactEmail, string description)
 		{
 			if (serverURL == null)
 				throw new ArgumentNullException (nameof (serverURL));
@@ -460,44 +460,44 @@ namespace Prisatix.MAUI.Binding.iOS {
 			var ns_userName = CFString.CreateNative (userName);
 			var ns_contactEmail = CFString.CreateNative (contactEmail);
 			var ns_description = CFString.CreateNative (description);
-			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_serverURL, waitUntilReachable ? (byte) 1 : (byte) 0, ns_userId, ns_userName, ns_contactEmail, ns_description);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_serverURL, waitUntilReachable ? (byte) 1 : (byte) 0, ns_userId, ns_userName, ns_contactEmail, ns_description);
 			CFString.ReleaseNative (ns_serverURL);
 			CFString.ReleaseNative (ns_userId);
 			CFString.ReleaseNative (ns_userName);
 			CFString.ReleaseNative (ns_contactEmail);
 			CFString.ReleaseNative (ns_description);
-			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+			return ret != 0;
 		}
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport victoryURL:(NSString * _Nonnull)serverURL victoryUserName:(NSString * _Nullable)userName victoryUserEmail:(NSString * _Nullable)userEmail;
 		[Export ("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
-		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, string serverURL, string userName, string userEmail)
+		public static bool EnableCrashReportingWithReport (bool sendCrashReport, string serverURL, string userName, string userEmail)
 		{
 			if (serverURL == null)
 				throw new ArgumentNullException (nameof (serverURL));
 			var ns_serverURL = CFString.CreateNative (serverURL);
 			var ns_userName = CFString.CreateNative (userName);
 			var ns_userEmail = CFString.CreateNative (userEmail);
-			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_serverURL, ns_userName, ns_userEmail);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_serverURL, ns_userName, ns_userEmail);
 			CFString.ReleaseNative (ns_serverURL);
 			CFString.ReleaseNative (ns_userName);
 			CFString.ReleaseNative (ns_userEmail);
-			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+			return ret != 0;
 		}
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport;
 		[Export ("enableCrashReportingWithReport:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
-		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport)
+		public static bool EnableCrashReportingWithReport (bool sendCrashReport)
 		{
-			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:"), sendCrashReport ? (byte) 1 : (byte) 0);
+			return global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend_bool (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:"), sendCrashReport ? (byte) 1 : (byte) 0) != 0;
 		}
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport emailRecipients:(NSArray * _Nullable)recipients emailSubject:(NSString * _Nullable)subject emailMessage:(NSString * _Nullable)message emailFilename:(NSString * _Nullable)filename sendAppleStyleReport:(BOOL)sendAppleStyleReport alertTitle:(NSString * _Nullable)alertTitle alertMessage:(NSString * _Nullable)alertMessage yesButtonText:(NSString * _Nullable)yesButtonText noButtonText:(NSString * _Nullable)noButtonText;
 		[Export ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
-		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, NSObject [] recipients, string subject, string message, string filename, bool sendAppleStyleReport, string alertTitle, string alertMessage, string yesButtonText, string noButtonText)
+		public static bool EnableCrashReportingWithReport (bool sendCrashReport, NSObject [] recipients, string subject, string message, string filename, bool sendAppleStyleReport, string alertTitle, string alertMessage, string yesButtonText, string noButtonText)
 		{
 			var nsa_recipients = recipients == null ? null : NSArray.FromNSObjects (recipients);
 			var ns_subject = CFString.CreateNative (subject);
@@ -507,7 +507,7 @@ namespace Prisatix.MAUI.Binding.iOS {
 			var ns_alertMessage = CFString.CreateNative (alertMessage);
 			var ns_yesButtonText = CFString.CreateNative (yesButtonText);
 			var ns_noButtonText = CFString.CreateNative (noButtonText);
-			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:"), sendCrashReport ? (byte) 1 : (byte) 0, nsa_recipients.GetHandle (), ns_subject, ns_message, ns_filename, sendAppleStyleReport ? (byte) 1 : (byte) 0, ns_alertTitle, ns_alertMessage, ns_yesButtonText, ns_noButtonText);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:"), sendCrashReport ? (byte) 1 : (byte) 0, nsa_recipients.GetHandle (), ns_subject, ns_message, ns_filename, sendAppleStyleReport ? (byte) 1 : (byte) 0, ns_alertTitle, ns_alertMessage, ns_yesButtonText, ns_noButtonText);
 			if (nsa_recipients != null)
 				nsa_recipients.Dispose ();
 			CFString.ReleaseNative (ns_subject);
@@ -517,13 +517,13 @@ namespace Prisatix.MAUI.Binding.iOS {
 			CFString.ReleaseNative (ns_alertMessage);
 			CFString.ReleaseNative (ns_yesButtonText);
 			CFString.ReleaseNative (ns_noButtonText);
-			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+			return ret != 0;
 		}
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport hockeyAppIdentifier:(NSString * _Nonnull)appIdentifier hockeyWaitUntilReachable:(BOOL)waitUntilReachable hockeyUserId:(NSString * _Nullable)userId hockeyUserName:(NSString * _Nullable)userName hockeyContactEmail:(NSString * _Nullable)contactEmail hockeyCrashDescription:(NSString * _Nullable)description;
 		[Export ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:")]
 		[BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
-		public static global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, string appIdentifier, bool waitUntilReachable, string userId, string userName, string contactEmail, string description)
+		public static bool EnableCrashReportingWithReport (bool sendCrashReport, string appIdentifier, bool waitUntilReachable, string userId, string userName, string contactEmail, string description)
 		{
 			if (appIdentifier == null)
 				throw new ArgumentNullException (nameof (appIdentifier));
@@ -532,13 +532,13 @@ namespace Prisatix.MAUI.Binding.iOS {
 			var ns_userName = CFString.CreateNative (userName);
 			var ns_contactEmail = CFString.CreateNative (contactEmail);
 			var ns_description = CFString.CreateNative (description);
-			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.int_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_appIdentifier, waitUntilReachable ? (byte) 1 : (byte) 0, ns_userId, ns_userName, ns_contactEmail, ns_description);
+			var ret = global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.bool_objc_msgSend_bool_NativeHandle_bool_NativeHandle_NativeHandle_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:"), sendCrashReport ? (byte) 1 : (byte) 0, ns_appIdentifier, waitUntilReachable ? (byte) 1 : (byte) 0, ns_userId, ns_userName, ns_contactEmail, ns_description);
 			CFString.ReleaseNative (ns_appIdentifier);
 			CFString.ReleaseNative (ns_userId);
 			CFString.ReleaseNative (ns_userName);
 			CFString.ReleaseNative (ns_contactEmail);
 			CFString.ReleaseNative (ns_description);
-			return (global::Prisatix.MAUI.Binding.iOS.Enums.Prisatix.DTX_StatusCode) ret;
+			return ret != 0;
 		}
 
 		// +(DTX_StatusCode)endVisit;

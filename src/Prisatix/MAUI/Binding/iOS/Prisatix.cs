@@ -13,27 +13,27 @@ namespace Prisatix.MAUI.Binding.iOS {
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport victoryURL:(NSString * _Nonnull)serverURL victoryUserName:(NSString * _Nullable)userName victoryUserEmail:(NSString * _Nullable)userEmail __attribute__((deprecated("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail: is deprecated, use call enableCrashReportingWithReport:sendCrashReport -> BOOL instead.")));
 		[Static]
 		[Export ("enableCrashReportingWithReport:victoryURL:victoryUserName:victoryUserEmail:")]
-		DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, string serverURL, [NullAllowed] string userName, [NullAllowed] string userEmail);
+		bool EnableCrashReportingWithReport (bool sendCrashReport, string serverURL, [NullAllowed] string userName, [NullAllowed] string userEmail);
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport quincyURL:(NSString * _Nonnull)serverURL quincyWaitUntilReachable:(BOOL)waitUntilReachable quincyUserId:(NSString * _Nullable)userId quincyUserName:(NSString * _Nullable)userName quincyContactEmail:(NSString * _Nullable)contactEmail quincyCrashDescription:(NSString * _Nullable)description;
 		[Static]
 		[Export ("enableCrashReportingWithReport:quincyURL:quincyWaitUntilReachable:quincyUserId:quincyUserName:quincyContactEmail:quincyCrashDescription:")]
-		DTX_StatusCode ClassEnableCrashReportingWithReport (bool sendCrashReport, string serverURL, bool waitUntilReachable, [NullAllowed] string userId, [NullAllowed] string userName, [NullAllowed] string contactEmail, [NullAllowed] string description);
+		bool ClassEnableCrashReportingWithReport (bool sendCrashReport, string serverURL, bool waitUntilReachable, [NullAllowed] string userId, [NullAllowed] string userName, [NullAllowed] string contactEmail, [NullAllowed] string description);
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport;
 		[Static]
 		[Export ("enableCrashReportingWithReport:")]
-		DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport);
+		bool EnableCrashReportingWithReport (bool sendCrashReport);
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport emailRecipients:(NSArray * _Nullable)recipients emailSubject:(NSString * _Nullable)subject emailMessage:(NSString * _Nullable)message emailFilename:(NSString * _Nullable)filename sendAppleStyleReport:(BOOL)sendAppleStyleReport alertTitle:(NSString * _Nullable)alertTitle alertMessage:(NSString * _Nullable)alertMessage yesButtonText:(NSString * _Nullable)yesButtonText noButtonText:(NSString * _Nullable)noButtonText;
 		[Static]
 		[Export ("enableCrashReportingWithReport:emailRecipients:emailSubject:emailMessage:emailFilename:sendAppleStyleReport:alertTitle:alertMessage:yesButtonText:noButtonText:")]
-		DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, [NullAllowed] NSObject[] recipients, [NullAllowed] string subject, [NullAllowed] string message, [NullAllowed] string filename, bool sendAppleStyleReport, [NullAllowed] string alertTitle, [NullAllowed] string alertMessage, [NullAllowed] string yesButtonText, [NullAllowed] string noButtonText);
+		bool EnableCrashReportingWithReport (bool sendCrashReport, [NullAllowed] NSObject[] recipients, [NullAllowed] string subject, [NullAllowed] string message, [NullAllowed] string filename, bool sendAppleStyleReport, [NullAllowed] string alertTitle, [NullAllowed] string alertMessage, [NullAllowed] string yesButtonText, [NullAllowed] string noButtonText);
 
 		// +(BOOL)enableCrashReportingWithReport:(BOOL)sendCrashReport hockeyAppIdentifier:(NSString * _Nonnull)appIdentifier hockeyWaitUntilReachable:(BOOL)waitUntilReachable hockeyUserId:(NSString * _Nullable)userId hockeyUserName:(NSString * _Nullable)userName hockeyContactEmail:(NSString * _Nullable)contactEmail hockeyCrashDescription:(NSString * _Nullable)description __attribute__((deprecated("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription: is deprecated, use call enableCrashReportingWithReport:sendCrashReport -> BOOL instead.")));
 		[Static]
 		[Export ("enableCrashReportingWithReport:hockeyAppIdentifier:hockeyWaitUntilReachable:hockeyUserId:hockeyUserName:hockeyContactEmail:hockeyCrashDescription:")]
-		DTX_StatusCode EnableCrashReportingWithReport (bool sendCrashReport, string appIdentifier, bool waitUntilReachable, [NullAllowed] string userId, [NullAllowed] string userName, [NullAllowed] string contactEmail, [NullAllowed] string description);
+		bool EnableCrashReportingWithReport (bool sendCrashReport, string appIdentifier, bool waitUntilReachable, [NullAllowed] string userId, [NullAllowed] string userName, [NullAllowed] string contactEmail, [NullAllowed] string description);
 
 		// -(NSDictionary<NSString *,NSString *> * _Nullable)beaconHeaders __attribute__((warn_unused_result("")));
 		[Export ("beaconHeaders")]
