@@ -168,7 +168,7 @@ namespace Prisatix.MAUI.Binding.iOS {
 
 	// @interface DTXUserPrivacyOptions : NSObject
 	[BaseType (typeof(NSObject), Name = "_TtC9Prisatix22DTXUserPrivacyOptions")]
-	interface DTXUserPrivacyOptions
+	partial interface DTXUserPrivacyOptions
 	{
 		// @property (readonly, nonatomic, copy) NSString * _Null_unspecified currentLocale;
 		[Export ("currentLocale")]

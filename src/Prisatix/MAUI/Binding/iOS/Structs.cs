@@ -6,9 +6,8 @@ using CoreFoundation;
 namespace Prisatix.MAUI.Binding.iOS
 {
 	// @interface DTXUserPrivacyOptions : NSObject
-	[BaseType (typeof(NSObject))]
-	[Protocol]
-	interface DTXUserPrivacyOptions
+	[Protocol (Name = "DTXUserPrivacyOptions")]
+	partial interface DTXUserPrivacyOptions
 	{
 		// -(void)setCrashReplayOptedIn:(BOOL)crashReplayOptedIn;
 		// -(BOOL)crashReplayOptedIn __attribute__((warn_unused_result("")));
