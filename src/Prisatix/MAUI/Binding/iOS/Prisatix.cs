@@ -1,7 +1,7 @@
 using System;
 using Foundation;
 using ObjCRuntime;
-using Enums.Prisatix;
+using Prisatix.MAUI.Binding.iOS.Enums.Prisatix;
 using CoreLocation;
 
 namespace Prisatix.MAUI.Binding.iOS {
