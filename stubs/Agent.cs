@@ -72,7 +72,7 @@ namespace Prisatix.Framework {
 		internal static void Drop (int tagId) => pending.RemoveAll (record => record.TagId == tagId);
 
 		static Dictionary<string, string> Strings (NSDictionary dictionary) =>
-			dictionary.ToDictionary (entry => entry.Key.ToString (), entry => (entry.Value as NSString)?.ToString ());
+			dictionary?.ToDictionary (entry => entry.Key.ToString (), entry => (entry.Value as NSString)?.ToString ());
 
 		static int Startup (IReadOnlyDictionary<string, string> config)
 		{

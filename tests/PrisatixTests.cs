@@ -83,7 +83,7 @@ namespace Prisatix.MAUI.Binding.iOS.Tests {
 		}
 
 		[Fact]
-		public void AnEventWithAnEmptyNameIsNotCapturedAndNullAttributesThrow ()
+		public void AnEventWithAnEmptyNameIsNotCapturedAndANullTypeThrows ()
 		{
 			Start ();
 			var before = Flush (record => true).Count;
@@ -91,7 +91,7 @@ namespace Prisatix.MAUI.Binding.iOS.Tests {
 			Assert.Equal ((int) Error_InvalidParameter, Prisatix.LastErrorCode);
 			Assert.StartsWith ("sendEventWithName:attributes:", Prisatix.LastErrorMsg);
 			Assert.Equal (before, Flush (record => true).Count);
-			Assert.Throws<ArgumentNullException> ("attributes", () => Prisatix.SendBizEventWithType ("t", null));
+			Assert.Throws<ArgumentNullException> ("type", () => Prisatix.SendBizEventWithType (null, Attributes ()));
 		}
 	}
 }

@@ -597,7 +597,7 @@ namespace Prisatix.MAUI.Binding.iOS {
 		{
 			if (type == null)
 				throw new ArgumentNullException (nameof (type));
-			var ns_attributes = attributes.GetNonNullHandle (nameof (attributes));
+			var ns_attributes = attributes.GetHandle ();
 			var ns_type = CFString.CreateNative (type);
 			global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("sendBizEventWithType:attributes:"), ns_type, ns_attributes);
 			CFString.ReleaseNative (ns_type);
@@ -610,7 +610,7 @@ namespace Prisatix.MAUI.Binding.iOS {
 		{
 			if (name == null)
 				throw new ArgumentNullException (nameof (name));
-			var ns_attributes = attributes.GetNonNullHandle (nameof (attributes));
+			var ns_attributes = attributes.GetHandle ();
 			var ns_name = CFString.CreateNative (name);
 			global::Prisatix.MAUI.Binding.iOS.ApiDefinition.Messaging.void_objc_msgSend_NativeHandle_NativeHandle (class_ptr, Selector.GetHandle ("sendEventWithName:attributes:"), ns_name, ns_attributes);
 			CFString.ReleaseNative (ns_name);

@@ -48,12 +48,12 @@ namespace Prisatix.MAUI.Binding.iOS {
 		// +(BOOL)sendEventWithName:(NSString * _Nonnull)name attributes:(NSMutableDictionary<NSString *,id> * _Nullable)attributes;
 		[Static]
 		[Export ("sendEventWithName:attributes:")]
-		void SendEventWithName (string name, NSMutableDictionary<NSString, NSObject> attributes);
+		void SendEventWithName (string name, [NullAllowed] NSMutableDictionary<NSString, NSObject> attributes);
 
 		// +(BOOL)sendBizEventWithType:(NSString * _Nonnull)type attributes:(NSMutableDictionary<NSString *,id> * _Nullable)attributes;
 		[Static]
 		[Export ("sendBizEventWithType:attributes:")]
-		void SendBizEventWithType (string type, NSMutableDictionary<NSString, NSObject> attributes);
+		void SendBizEventWithType (string type, [NullAllowed] NSMutableDictionary<NSString, NSObject> attributes);
 
 		// +(void)applyUserPrivacyOptions:(DTXUserPrivacyOptions * _Nonnull)userOptions completion:(void (^ _Nullable)(BOOL))completion;
 		[Static]
