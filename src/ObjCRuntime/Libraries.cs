@@ -7,7 +7,7 @@ namespace ObjCRuntime {
 	/// The handle is opened once, when the nested class is first touched, and lives for the whole
 	/// process.
 	/// </summary>
-	[BindingImplAttribute ((BindingImplOptions) 3)]
+	[BindingImplAttribute (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 	static class Libraries {
 		
 		public static class Prisatix	{

@@ -7,7 +7,7 @@ namespace ObjCRuntime {
 	static partial class Trampolines {
 
 		internal static partial class SDActionArity1V0 {
-			[BindingImplAttribute ((BindingImplOptions) 3)]
+			[BindingImplAttribute (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 			internal unsafe static BlockLiteral CreateBlock (global::System.Action<bool> callback)
 			{
 				// The block's invoke pointer is Invoke, which fetches the callback back from the

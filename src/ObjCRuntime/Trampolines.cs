@@ -4,7 +4,7 @@ using Foundation;
 
 namespace ObjCRuntime {
 
-	[BindingImplAttribute ((BindingImplOptions) 3)]
+	[BindingImplAttribute (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 	static partial class Trampolines {
 
 		internal static partial class SDActionArity1V0 {
@@ -33,14 +33,14 @@ namespace ObjCRuntime {
 		internal unsafe sealed class NIDActionArity1V0 : TrampolineBlockBase {
 			DActionArity1V0 invoker;
 
-			[BindingImplAttribute ((BindingImplOptions) 3)]
+			[BindingImplAttribute (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 			public NIDActionArity1V0 (BlockLiteral *block) : base (block)
 			{
 				invoker = block->GetDelegateForBlock<DActionArity1V0> ();
 			}
 
 			[Preserve (Conditional=true)]
-			[BindingImplAttribute ((BindingImplOptions) 3)]
+			[BindingImplAttribute (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 			public static unsafe global::System.Action<bool> Create (IntPtr block)
 			{
 				// A nil native block becomes a null Action, so callers must check for null before
@@ -52,7 +52,7 @@ namespace ObjCRuntime {
 				return (global::System.Action<bool>) (TrampolineBlockBase.GetExistingManagedDelegate (block) ?? new NIDActionArity1V0 ((BlockLiteral *) block).Invoke);
 			}
 
-			[BindingImplAttribute ((BindingImplOptions) 3)]
+			[BindingImplAttribute (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 			void Invoke (bool obj)
 			{
 				// The native block gets its own pointer first, as every block expects, and then
